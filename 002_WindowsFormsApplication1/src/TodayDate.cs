@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+
+namespace WindowsFormsApplication1
+{
+    class TodayDate
+    {
+        
+        /// <summary>
+        /// Returns year/month/day with month and day padded to two digits, e.g. "1402/07/05"; the
+        /// year stays unpadded.
+        /// </summary>
+        public static string GetToday()
+        {
+            PersianCalendar pc = new PersianCalendar();
+            string Year = pc.GetYear(System.DateTime.Today).ToString();
+            string Month = (pc.GetMonth(DateTime.Today)).ToString();
+            string Day = pc.GetDayOfMonth(DateTime.Today).ToString();
+
+            // Month is 1 to 12 and day 1 to 31, so one leading zero always gives two digits.
+            if (Month.Length != 2)
+                Month = "0" + Month;
+            if (Day.Length != 2)
+                Day = "0" + Day;
+
+            return Year + "/" + Month + "/" + Day;
+
+        }
+        public static string GetTime()
+        {
+            PersianCalendar pc = new PersianCalendar();
+            // Reads UtcNow, so the hour is UTC, not local time.
+            string Hour = pc.GetHour(System.DateTime.UtcNow).ToString();
+            string Minute = pc.GetMinute(System.DateTime.UtcNow).ToString();
+            string Second = pc.GetSecond(System.DateTime.UtcNow).ToString();
+            if (Minute.Length != 2)
+                Minute = "0" + Minute;
+            if (Second.Length != 2)
+                Second = "0" + Second;
+            if (Hour.Length != 2)
+                Hour = "0" + Hour;
+            return Hour + ":" + Minute + ":" + Second;
+        }
+    }
+
+}

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.SqlClient;
+using Helper;
+using Bins;
+using System.Windows.Forms;
+
+
+namespace Sqls
+{
+    public class Price
+    {
+
+        #region Public Methods
+        private static string CMD_SET = "Insert Into Price (InsuranceName,ServiceName,InsuranceShare,PatientShare) Values (@InsuranceName,@ServiceName,@InsuranceShare,@PatientShare)";
+        private const string CMD_SELECT = "select * from Price";
+        private const string CMD_UPDATE = "update  Price set InsuranceName=@insurancename,InsuranceShare=@insuranceshare,ServiceName=@servicename,PatientShare=@patientshare where InsuranceName=@insurancename and ServiceName=@servicename";
+        private const string CMD_DELETE = "delete from Price where (InsuranceName=@insurancename and ServiceName=@servicename)";
+
+        public static bool Insert(string InsuranceName, string ServiceName, string InsuranceShare, string PatientShare)
+        {
+            SqlParameter[] prms ={new SqlParameter("@insurancename", InsuranceName),
+                                  new SqlParameter("@insuranceshare", InsuranceShare),                                 
+                                 new SqlParameter("@servicename", ServiceName),
+                                 new SqlParameter("@patientshare", PatientShare)
+                                 };
+
+            DBHelper.ExecuteNonQuery(CMD_SET, prms);
+            return true;
+        }
+        public static IList<PriceInfo> Select()
+        {
+            SqlParameter prm = null;
+            return Gets(CMD_SELECT, prm);
+
+
+        }
+        public static IList<PriceInfo> Gets(string cmd, SqlParameter pr)
+        {
+            SqlDataReader di;
+            if (pr != null)
+                di = DBHelper.ExecuteReader(cmd, pr);
+            else
+                di = DBHelper.ExecuteReader(cmd, null);
+            IList<PriceInfo> list = new List<PriceInfo>();
+            while (di.Read())
+            {
+                PriceInfo estd = new PriceInfo();
+                estd.Insurancename = di["insurancename"].ToString();
+                estd.Servicename = di["servicename"].ToString();
+                estd.Insuranceshare = di["insuranceshare"].ToString();
+                estd.Patientshare = di["patientshare"].ToString();
+                list.Add(estd);
+            }
+            return list;
+        }
+        public static bool Update(string InsuranceName, string ServiceName, string InsuranceShare, string PatientShare)
+        {
+            SqlParameter[] prms ={new SqlParameter("@insurancename", InsuranceName),
+                                  new SqlParameter("@insuranceshare", InsuranceShare),                                 
+                                 new SqlParameter("@servicename", ServiceName),
+                                 new SqlParameter("@patientshare", PatientShare)
+                                 };
+            DBHelper.ExecuteNonQuery(CMD_UPDATE, prms);
+            return true;
+        }
+        public static bool Delete(string InsuranceName, string ServiceName)
+        {
+            SqlParameter[] prm ={
+                                   new SqlParameter("@insurancename", InsuranceName),
+                                   new SqlParameter("@servicename", ServiceName)
+                                  };
+
+            DBHelper.ExecuteNonQuery(CMD_DELETE, prm);
+            return true;
+        }
+        #endregion
+
+    }
+}
