@@ -80,6 +80,7 @@ namespace Bins
         private string _fname;
         private string _special;
         private string _specialcode;
+        private string _doctorcode;
         private string _bankname;
         private string _bankbranch;
         private string _account;
@@ -117,6 +118,7 @@ namespace Bins
         public string Fname { get => _fname; set => _fname = value; }
         public string Special { get => _special; set => _special = value; }
         public string Specialcode { get => _specialcode; set => _specialcode = value; }
+        public string Doctorcode { get => _doctorcode; set => _doctorcode = value; }
         public string Bankname { get => _bankname; set => _bankname = value; }
         public string Bankbranch { get => _bankbranch; set => _bankbranch = value; }
         public string Account { get => _account; set => _account = value; }
