@@ -36,6 +36,7 @@ namespace WindowsFormsApplication1
         private ToolStripSeparator toolStripMenuItem2;
         private ToolStripMenuItem تعریفکاربرToolStripMenuItem;
         private ToolStripSeparator تعییننوبتToolStripMenuItem;
+        private ToolStripMenuItem تعییننوبتToolStripMenuItem1;
 
         public Form1()
         {
@@ -83,6 +84,7 @@ namespace WindowsFormsApplication1
             this.toolStripMenuItem2 = new ToolStripSeparator();
             this.تعریفکاربرToolStripMenuItem = new ToolStripMenuItem();
             this.تعییننوبتToolStripMenuItem = new ToolStripSeparator();
+            this.تعییننوبتToolStripMenuItem1 = new ToolStripMenuItem();
             this.متغیرهاToolStripMenuItem = new ToolStripMenuItem();
             this.انواعبیمهToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem3 = new ToolStripSeparator();
@@ -127,7 +129,8 @@ namespace WindowsFormsApplication1
                 this.تشکیلپروندهToolStripMenuItem1,
                 this.toolStripMenuItem2,
                 this.تعریفکاربرToolStripMenuItem,
-                this.تعییننوبتToolStripMenuItem
+                this.تعییننوبتToolStripMenuItem,
+                this.تعییننوبتToolStripMenuItem1
             });
             this.پروندهToolStripMenuItem.Name = "پروندهToolStripMenuItem";
             this.پروندهToolStripMenuItem.Size = new Size(51, 20);
@@ -156,6 +159,11 @@ namespace WindowsFormsApplication1
 
             this.تعییننوبتToolStripMenuItem.Name = "تعییننوبتToolStripMenuItem";
             this.تعییننوبتToolStripMenuItem.Size = new Size(191, 6);
+
+            this.تعییننوبتToolStripMenuItem1.Name = "تعییننوبتToolStripMenuItem1";
+            this.تعییننوبتToolStripMenuItem1.Size = new Size(194, 22);
+            this.تعییننوبتToolStripMenuItem1.Text = "تعیین نوبت";
+            this.تعییننوبتToolStripMenuItem1.Click += new EventHandler(this.تعییننوبتToolStripMenuItem1_Click);
 
             this.متغیرهاToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 this.انواعبیمهToolStripMenuItem,
