@@ -8,9 +8,9 @@ namespace Tests
     [Collection("Database")]
     public class DataLayerTests
     {
-        private static bool InsertPatient(string nationalCode, string dossierId, string mobile = "09120000000")
+        private static bool InsertPatient(string nationalCode, string dossierId)
         {
-            return Patient.Insert(nationalCode, "1", "علی", "رضایی", "1402/07/05", "ویزیت", "p1", dossierId, "تامین اجتماعی", "مرد", "1370/01/01", "ali@example.org", "02100000000", mobile, "تهران");
+            return Patient.Insert(nationalCode, "1", "علی", "رضایی", "1402/07/05", "ویزیت", "p1", dossierId, "تامین اجتماعی", "مرد", "1370/01/01", "ali@example.org", "02100000000", "09120000000", "تهران");
         }
 
         [Fact]
