@@ -145,5 +145,51 @@ namespace Tests
             Assert.True(Shift.Delete("SH2"));
             Assert.Empty(Shift.Search("SH2"));
         }
+
+        [Fact]
+        public void EveryLookupGivesBackItsConnection()
+        {
+            // tests/App.config holds the pool to 5 connections: past that, any reader left open
+            // makes the next call time out.
+            for (int i = 0; i < 6; i++)
+            {
+                Assert.True(Admin.UserDefine("user", "pass"));
+                Assert.Equal("ok", Admin.Select("pass", "user"));
+                Assert.True(Admin.Delete("pass", "user"));
+
+                Assert.True(InsertPatient("N1", "P1"));
+                Assert.True(Patient.Update("N1", "1", "علی", "رضایی", "1402/07/05", "ویزیت", "p1", "P1", "N", "مرد", "", "", "", "", ""));
+                Assert.True(Patient.Get("P1"));
+                Assert.Single(Patient.Search("P1"));
+                Assert.Single(Patient.Search2("N1", "علی", "رضایی"));
+                Assert.True(Patient.Delete("P1"));
+
+                Assert.True(Test.Insert("P1", "", "", "", "", ""));
+                Assert.True(Test.Update("", "P1"));
+                Assert.Single(Test.Search("P1"));
+                Assert.True(Test.Delete("P1"));
+
+                Assert.True(Clerck.Insert("", "", "", "S1", "", "", "", "", "", "", ""));
+                Assert.True(Clerck.Insert1("", "", "", "D1", "", "", "", "", "", "", ""));
+                Assert.NotEmpty(Clerck.Select());
+                Assert.NotEmpty(Clerck.Select1());
+                Assert.Single(Clerck.Search1("S1", "", ""));
+                Assert.Single(Clerck.Search2("D1", "", ""));
+                Assert.True(Clerck.Delete("S1"));
+                Assert.True(Clerck.Delete1("D1"));
+
+                Assert.True(Insurance.Insert("100", "N"));
+                Assert.NotEmpty(Insurance.Select());
+                Assert.True(Insurance.Delete("N"));
+
+                Assert.True(Service.Insert("N"));
+                Assert.NotEmpty(Service.Select());
+                Assert.True(Service.Delete("N"));
+                Assert.True(Shift.Insert1("", "", "N1", "", ""));
+                Assert.NotEmpty(Shift.Select());
+                Assert.True(Shift.Delete("N1"));
+                Price.Select();
+            }
+        }
     }
 }

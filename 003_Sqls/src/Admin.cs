@@ -40,13 +40,14 @@ namespace Sqls
             SqlParameter[] prms ={new SqlParameter("@password", Password),
                                   new SqlParameter("@sname", Sname)};
 
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS1, prms);
-
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS1, prms))
             {
-                DBHelper.ExecuteNonQuery(CMD_DEL, prms);
-                return true;
+                if (dr.Read())
+                {
+                    DBHelper.ExecuteNonQuery(CMD_DEL, prms);
+                    return true;
  
+                }
             }
             return false;       
         }
@@ -69,10 +70,12 @@ namespace Sqls
         public static string GetPassword(string Password)
         {
             SqlParameter prm = new SqlParameter("@password", Password);
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS, prm);
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS, prm))
             {
-                return Password;
+                if (dr.Read())
+                {
+                    return Password;
+                }
             }
             return "";
         }
@@ -82,11 +85,12 @@ namespace Sqls
                                   new SqlParameter("@sname", Sname)};
 
 
-                SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS1, prms);
-
-                if (dr.Read())
+                using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETPASS1, prms))
                 {
-                    return "ok";
+                    if (dr.Read())
+                    {
+                        return "ok";
+                    }
                 }
                 return "";
 

@@ -105,17 +105,20 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            while (di.Read())
+            using (di)
             {
-                ClerckInfo estd = new ClerckInfo();
+                while (di.Read())
+                {
+                    ClerckInfo estd = new ClerckInfo();
 
-                estd.Sname= di["sname"].ToString();
-                estd.Fname = di["fname"].ToString();
-                estd.Nationalcode = di["nationalcode"].ToString();
-                estd.Special = di["special"].ToString();
-                estd.Specialcode = di["specialcode"].ToString();
+                    estd.Sname= di["sname"].ToString();
+                    estd.Fname = di["fname"].ToString();
+                    estd.Nationalcode = di["nationalcode"].ToString();
+                    estd.Special = di["special"].ToString();
+                    estd.Specialcode = di["specialcode"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -128,17 +131,20 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            while (di.Read())
+            using (di)
             {
-                ClerckInfo estd = new ClerckInfo();
+                while (di.Read())
+                {
+                    ClerckInfo estd = new ClerckInfo();
 
-                estd.Sname = di["sname"].ToString();
-                estd.Fname = di["fname"].ToString();
-                estd.Nationalcode = di["nationalcode"].ToString();
-                estd.Special = di["special"].ToString();
-                estd.Doctorcode = di["doctorcode"].ToString();
+                    estd.Sname = di["sname"].ToString();
+                    estd.Fname = di["fname"].ToString();
+                    estd.Nationalcode = di["nationalcode"].ToString();
+                    estd.Special = di["special"].ToString();
+                    estd.Doctorcode = di["doctorcode"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -151,17 +157,20 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            while (di.Read())
+            using (di)
             {
-                ClerckInfo estd = new ClerckInfo();
+                while (di.Read())
+                {
+                    ClerckInfo estd = new ClerckInfo();
 
-                estd.Sname = di["sname"].ToString();
-                estd.Fname = di["fname"].ToString();
-                estd.Nationalcode = di["nationalcode"].ToString();
-                estd.Special = di["special"].ToString();
-                estd.Doctorcode = di["doctorcode"].ToString();
+                    estd.Sname = di["sname"].ToString();
+                    estd.Fname = di["fname"].ToString();
+                    estd.Nationalcode = di["nationalcode"].ToString();
+                    estd.Special = di["special"].ToString();
+                    estd.Doctorcode = di["doctorcode"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -174,17 +183,20 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            while (di.Read())
+            using (di)
             {
-                ClerckInfo estd = new ClerckInfo();
+                while (di.Read())
+                {
+                    ClerckInfo estd = new ClerckInfo();
 
-                estd.Sname = di["sname"].ToString();
-                estd.Fname = di["fname"].ToString();
-                estd.Nationalcode = di["nationalcode"].ToString();
-                estd.Special = di["special"].ToString();
-                estd.Specialcode = di["specialcode"].ToString();
+                    estd.Sname = di["sname"].ToString();
+                    estd.Fname = di["fname"].ToString();
+                    estd.Nationalcode = di["nationalcode"].ToString();
+                    estd.Special = di["special"].ToString();
+                    estd.Specialcode = di["specialcode"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -192,12 +204,13 @@ namespace Sqls
         {
             SqlParameter prm = new SqlParameter("@specialcode", SpecialCode);
 
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm);
-
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm))
             {
-                DBHelper.ExecuteNonQuery(CMD_DEL, prm);
-                return true;
+                if (dr.Read())
+                {
+                    DBHelper.ExecuteNonQuery(CMD_DEL, prm);
+                    return true;
+                }
             }
             return false;
         }
@@ -205,12 +218,13 @@ namespace Sqls
         {
             SqlParameter prm = new SqlParameter("@doctorcode", DoctorCode);
 
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET1, prm);
-
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET1, prm))
             {
-                DBHelper.ExecuteNonQuery(CMD_DEL1, prm);
-                return true;
+                if (dr.Read())
+                {
+                    DBHelper.ExecuteNonQuery(CMD_DEL1, prm);
+                    return true;
+                }
             }
             return false;
         }
@@ -218,20 +232,24 @@ namespace Sqls
         public static string GetSP(string SpecialCode)
         {
             SqlParameter prm = new SqlParameter("@specialcode", SpecialCode);
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm);
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm))
             {
-                return SpecialCode;
+                if (dr.Read())
+                {
+                    return SpecialCode;
+                }
             }
             return "";
         }
         public static string GetSP1(string DoctorCode)
         {
             SqlParameter prm = new SqlParameter("@doctorcode", DoctorCode);
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET1, prm);
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET1, prm))
             {
-                return DoctorCode;
+                if (dr.Read())
+                {
+                    return DoctorCode;
+                }
             }
             return "";
         }

@@ -13,19 +13,14 @@ namespace Helper
         private static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["WindowsFormsApplication1.Properties.Settings.ClinickConnectionString1"].ConnectionString;
 
         /// <summary>
-        /// Callers never close their readers, so the one handed out last is closed, with its
-        /// connection, when the next one is asked for.
+        /// The reader closes its connection when the caller closes it.
         /// </summary>
-        private static SqlDataReader lastReader;
-
         public static SqlDataReader ExecuteReader(string cmdText, params SqlParameter[] prms)
         {
-            if (lastReader != null)
-                lastReader.Close();
             SqlCommand cmd = CreateCommand(cmdText, prms);
             try
             {
-                lastReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {
@@ -38,7 +33,6 @@ namespace Helper
                 // while this one holds them.
                 cmd.Parameters.Clear();
             }
-            return lastReader;
         }
 
         public static int ExecuteNonQuery(string cmdText, params SqlParameter[] prms)

@@ -36,10 +36,12 @@ namespace Sqls
         public static string Getid(string id)
         {
             SqlParameter prm = new SqlParameter("@id", id);
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETID, prm);
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETID, prm))
             {
-                return id;
+                if (dr.Read())
+                {
+                    return id;
+                }
             }
             return "";
         }
@@ -59,13 +61,16 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<InsuranceInfo> list = new List<InsuranceInfo>();
-            while (di.Read())
+            using (di)
             {
-                InsuranceInfo estd = new InsuranceInfo();
-                estd.Insuranceid = (int) di["insuranceid"];
-                estd.Insurancename = di["insurancename"].ToString();
+                while (di.Read())
+                {
+                    InsuranceInfo estd = new InsuranceInfo();
+                    estd.Insuranceid = (int) di["insuranceid"];
+                    estd.Insurancename = di["insurancename"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -82,12 +87,13 @@ namespace Sqls
         {
             SqlParameter prm = new SqlParameter("@name", name);
 
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETNAME, prm);
-
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GETNAME, prm))
             {
-                DBHelper.ExecuteNonQuery(CMD_DEL, prm);
-                return true;
+                if (dr.Read())
+                {
+                    DBHelper.ExecuteNonQuery(CMD_DEL, prm);
+                    return true;
+                }
             }
             return false;
         }

@@ -90,20 +90,23 @@ namespace Sqls
             else
                 reader = DBHelper.ExecuteReader(cmd);
             IList<PatientInfo> lstpatients = new List<PatientInfo>();
-            while (reader.Read())
+            using (reader)
             {
-                PatientInfo patientinfo = new PatientInfo();
-                patientinfo.Sname = reader["sname"].ToString();
-                patientinfo.Fname = reader["fname"].ToString();
-                patientinfo.Nationalcode = reader["nationalcode"].ToString();
-                patientinfo.Dossierid = reader["dossierid"].ToString();
-                patientinfo.AcceptDate = reader["acceptdate"].ToString();
-                patientinfo.InsuranceName = reader["insurancename"].ToString();
-                patientinfo.Service = reader["service"].ToString();
-                patientinfo.Address = reader["address"].ToString();
-                patientinfo.Mobile = reader["mobile"].ToString();
-                patientinfo.Pdossier = reader["pdossier"].ToString();
-                lstpatients.Add(patientinfo);
+                while (reader.Read())
+                {
+                    PatientInfo patientinfo = new PatientInfo();
+                    patientinfo.Sname = reader["sname"].ToString();
+                    patientinfo.Fname = reader["fname"].ToString();
+                    patientinfo.Nationalcode = reader["nationalcode"].ToString();
+                    patientinfo.Dossierid = reader["dossierid"].ToString();
+                    patientinfo.AcceptDate = reader["acceptdate"].ToString();
+                    patientinfo.InsuranceName = reader["insurancename"].ToString();
+                    patientinfo.Service = reader["service"].ToString();
+                    patientinfo.Address = reader["address"].ToString();
+                    patientinfo.Mobile = reader["mobile"].ToString();
+                    patientinfo.Pdossier = reader["pdossier"].ToString();
+                    lstpatients.Add(patientinfo);
+                }
             }
             return lstpatients;
         }
@@ -119,20 +122,23 @@ namespace Sqls
             else
                 reader = DBHelper.ExecuteReader(cmd);
             IList<PatientInfo> lstpatients = new List<PatientInfo>();
-            while (reader.Read())
+            using (reader)
             {
-                PatientInfo patientinfo = new PatientInfo();
-                patientinfo.Sname = reader["sname"].ToString();
-                patientinfo.Fname = reader["fname"].ToString();
-                patientinfo.Nationalcode = reader["nationalcode"].ToString();
-                patientinfo.Dossierid = reader["dossierid"].ToString();
-                patientinfo.AcceptDate = reader["acceptdate"].ToString();
-                patientinfo.InsuranceName = reader["insurancename"].ToString();
-                patientinfo.Service = reader["service"].ToString();
-                patientinfo.Address = reader["address"].ToString();
-                patientinfo.Mobile = reader["mobile"].ToString();
-                patientinfo.Pdossier = reader["pdossier"].ToString();
-                lstpatients.Add(patientinfo);
+                while (reader.Read())
+                {
+                    PatientInfo patientinfo = new PatientInfo();
+                    patientinfo.Sname = reader["sname"].ToString();
+                    patientinfo.Fname = reader["fname"].ToString();
+                    patientinfo.Nationalcode = reader["nationalcode"].ToString();
+                    patientinfo.Dossierid = reader["dossierid"].ToString();
+                    patientinfo.AcceptDate = reader["acceptdate"].ToString();
+                    patientinfo.InsuranceName = reader["insurancename"].ToString();
+                    patientinfo.Service = reader["service"].ToString();
+                    patientinfo.Address = reader["address"].ToString();
+                    patientinfo.Mobile = reader["mobile"].ToString();
+                    patientinfo.Pdossier = reader["pdossier"].ToString();
+                    lstpatients.Add(patientinfo);
+                }
             }
             return lstpatients;
         }
@@ -143,9 +149,11 @@ namespace Sqls
         public static bool Get(string DossierId)
         { 
             SqlParameter pr = new SqlParameter("@dossierid", DossierId);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL1, new SqlParameter[] { pr });
-            if (reader.Read())
-                return true;
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL1, new SqlParameter[] { pr }))
+            {
+                if (reader.Read())
+                    return true;
+            }
           return false;
           
         }
@@ -194,9 +202,11 @@ namespace Sqls
         public static string GetDO(string DossierId)
         {
             SqlParameter pr = new SqlParameter("@dossierid", DossierId);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr });
-            if (reader.Read())
-                return DossierId;
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr }))
+            {
+                if (reader.Read())
+                    return DossierId;
+            }
             return "";
         }
 
@@ -207,9 +217,11 @@ namespace Sqls
         public static string GetCode(string NationalCode)
         {
             SqlParameter pr = new SqlParameter("@nationalcode", NationalCode);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL4, new SqlParameter[] { pr });
-            if (reader.Read())
-                return NationalCode;
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL4, new SqlParameter[] { pr }))
+            {
+                if (reader.Read())
+                    return NationalCode;
+            }
             return "";
         }
 
@@ -255,17 +267,19 @@ namespace Sqls
         public static bool Delete(string DossierId)
         {
             SqlParameter pr = new SqlParameter("@dossierid", DossierId);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr });
-            // The row is deleted only when the dossier is found; a missing dossier returns false.
-            // Test rows that share this DossierId are left in place.
-            if (reader.Read())
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr }))
             {
+                // The row is deleted only when the dossier is found; a missing dossier returns false.
+                // Test rows that share this DossierId are left in place.
+                if (reader.Read())
+                {
 
-                DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
-                return true;
+                    DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
+                    return true;
+                }
+                else
+                    return false;
             }
-            else
-                return false;
         }
     }
 }

@@ -43,14 +43,17 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<PriceInfo> list = new List<PriceInfo>();
-            while (di.Read())
+            using (di)
             {
-                PriceInfo estd = new PriceInfo();
-                estd.Insurancename = di["insurancename"].ToString();
-                estd.Servicename = di["servicename"].ToString();
-                estd.Insuranceshare = di["insuranceshare"].ToString();
-                estd.Patientshare = di["patientshare"].ToString();
-                list.Add(estd);
+                while (di.Read())
+                {
+                    PriceInfo estd = new PriceInfo();
+                    estd.Insurancename = di["insurancename"].ToString();
+                    estd.Servicename = di["servicename"].ToString();
+                    estd.Insuranceshare = di["insuranceshare"].ToString();
+                    estd.Patientshare = di["patientshare"].ToString();
+                    list.Add(estd);
+                }
             }
             return list;
         }

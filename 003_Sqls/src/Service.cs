@@ -42,11 +42,14 @@ namespace Sqls
             else
                 reader = DBHelper.ExecuteReader(cmd);
             IList<ServiceInfo> lstservices = new List<ServiceInfo>();
-            while (reader.Read())
+            using (reader)
             {
-                ServiceInfo serviceinfo = new ServiceInfo();
-                serviceinfo.Servicename = reader["servicename"].ToString();
-                lstservices.Add(serviceinfo);
+                while (reader.Read())
+                {
+                    ServiceInfo serviceinfo = new ServiceInfo();
+                    serviceinfo.Servicename = reader["servicename"].ToString();
+                    lstservices.Add(serviceinfo);
+                }
             }
             return lstservices;
         }
@@ -71,17 +74,19 @@ namespace Sqls
             SqlParameter pr = new SqlParameter("@name", name);
             // The service is deleted only when a row with this exact name is found first;
             // otherwise the method returns false.
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_GETNAME, new SqlParameter[] { pr });
-            if (reader.Read())
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_GETNAME, new SqlParameter[] { pr }))
             {
+                if (reader.Read())
+                {
 
-                // The delete removes every row with this name, including duplicates that Insert
-                // allowed.
-                DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
-                return true;
+                    // The delete removes every row with this name, including duplicates that Insert
+                    // allowed.
+                    DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
+                    return true;
+                }
+                else
+                    return false;
             }
-            else
-                return false;
         }
     }
 }

@@ -83,20 +83,23 @@ namespace Sqls
             else
                 di = DBHelper.ExecuteReader(cmd, null);
             IList<ShiftInfo> list = new List<ShiftInfo>();
-            while (di.Read())
+            using (di)
             {
-                ShiftInfo estd = new ShiftInfo();
+                while (di.Read())
+                {
+                    ShiftInfo estd = new ShiftInfo();
 
-                estd.Sname = di["sname"].ToString();
-                estd.Fname = di["fname"].ToString();
-                estd.Nationalcode = di["nationalcode"].ToString();
-                estd.Visitdate = di["visitdate"].ToString();
-                estd.Visittime = di["visittime"].ToString();
-                estd.Date = di["date"].ToString();
-                estd.Starttime = di["starttime"].ToString();
-                estd.Endtime = di["endtime"].ToString();
+                    estd.Sname = di["sname"].ToString();
+                    estd.Fname = di["fname"].ToString();
+                    estd.Nationalcode = di["nationalcode"].ToString();
+                    estd.Visitdate = di["visitdate"].ToString();
+                    estd.Visittime = di["visittime"].ToString();
+                    estd.Date = di["date"].ToString();
+                    estd.Starttime = di["starttime"].ToString();
+                    estd.Endtime = di["endtime"].ToString();
 
-                list.Add(estd);
+                    list.Add(estd);
+                }
             }
             return list;
         }
@@ -104,12 +107,13 @@ namespace Sqls
         {
             SqlParameter prm = new SqlParameter("@nationalcode", Nationalcode);
 
-            SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm);
-
-            if (dr.Read())
+            using (SqlDataReader dr = DBHelper.ExecuteReader(CMD_GET, prm))
             {
-                DBHelper.ExecuteNonQuery(CMD_DEL, prm);
-                return true;
+                if (dr.Read())
+                {
+                    DBHelper.ExecuteNonQuery(CMD_DEL, prm);
+                    return true;
+                }
             }
             return false;
         }

@@ -66,16 +66,19 @@ namespace Sqls
                 reader = DBHelper.ExecuteReader(cmd);
             IList<TestInfo> lsttests = new List<TestInfo>();
             // An empty result set gives an empty list, never null.
-            while (reader.Read())
+            using (reader)
             {
-                TestInfo testinfo = new TestInfo();
-                testinfo.DossierId = reader["dossierid"].ToString();
-                testinfo.Testtype = reader["testtype"].ToString();
-                testinfo.Date = reader["date"].ToString();
-                testinfo.Center = reader["center"].ToString();
-                testinfo.Doctor = reader["doctor"].ToString();
-                testinfo.Specification = reader["specification"].ToString();
-                lsttests.Add(testinfo);
+                while (reader.Read())
+                {
+                    TestInfo testinfo = new TestInfo();
+                    testinfo.DossierId = reader["dossierid"].ToString();
+                    testinfo.Testtype = reader["testtype"].ToString();
+                    testinfo.Date = reader["date"].ToString();
+                    testinfo.Center = reader["center"].ToString();
+                    testinfo.Doctor = reader["doctor"].ToString();
+                    testinfo.Specification = reader["specification"].ToString();
+                    lsttests.Add(testinfo);
+                }
             }
             return lsttests;
         }
@@ -106,18 +109,20 @@ namespace Sqls
         public static bool Delete(string DossierId)
         {
             SqlParameter pr = new SqlParameter("@dossierid", DossierId);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr });
-            // Delete reports false when no row matches, and true after deleting every row that has
-            // this DossierId.
-            if (reader.Read())
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr }))
             {
+                // Delete reports false when no row matches, and true after deleting every row that has
+                // this DossierId.
+                if (reader.Read())
+                {
 
-                // The same SqlParameter object is passed to a second command here.
-                DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
-                return true;
+                    // The same SqlParameter object is passed to a second command here.
+                    DBHelper.ExecuteNonQuery(CMD_DEL, new SqlParameter[] { pr });
+                    return true;
+                }
+                else
+                    return false;
             }
-            else
-                return false;
         }
 
         /// <summary>
@@ -127,9 +132,11 @@ namespace Sqls
         public static string GetDO(string DossierId)
         {
             SqlParameter pr = new SqlParameter("@dossierid", DossierId);
-            SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr });
-            if (reader.Read())
-                return DossierId;
+            using (SqlDataReader reader = DBHelper.ExecuteReader(CMD_SEL, new SqlParameter[] { pr }))
+            {
+                if (reader.Read())
+                    return DossierId;
+            }
             return "";
         }
     }
