@@ -13,9 +13,10 @@ namespace WindowsFormsApplication1
         public static string GetToday()
         {
             PersianCalendar pc = new PersianCalendar();
-            string Year = pc.GetYear(System.DateTime.Today).ToString();
-            string Month = (pc.GetMonth(DateTime.Today)).ToString();
-            string Day = pc.GetDayOfMonth(DateTime.Today).ToString();
+            DateTime today = DateTime.Today;
+            string Year = pc.GetYear(today).ToString();
+            string Month = (pc.GetMonth(today)).ToString();
+            string Day = pc.GetDayOfMonth(today).ToString();
 
             // Month is 1 to 12 and day 1 to 31, so one leading zero always gives two digits.
             if (Month.Length != 2)
@@ -29,10 +30,11 @@ namespace WindowsFormsApplication1
         public static string GetTime()
         {
             PersianCalendar pc = new PersianCalendar();
-            // Reads UtcNow, so the hour is UTC, not local time.
-            string Hour = pc.GetHour(System.DateTime.UtcNow).ToString();
-            string Minute = pc.GetMinute(System.DateTime.UtcNow).ToString();
-            string Second = pc.GetSecond(System.DateTime.UtcNow).ToString();
+            // Reads UtcNow once, so the hour is UTC, not local time.
+            DateTime now = DateTime.UtcNow;
+            string Hour = pc.GetHour(now).ToString();
+            string Minute = pc.GetMinute(now).ToString();
+            string Second = pc.GetSecond(now).ToString();
             if (Minute.Length != 2)
                 Minute = "0" + Minute;
             if (Second.Length != 2)
