@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Builds the test database afresh from the schema file that ships with 003_Sqls.
+    /// Builds the test database afresh from the schema file that ships with Sqls.
     /// </summary>
     public class Database
     {
