@@ -22,12 +22,12 @@ namespace WindowsFormsApplication1
         private ToolStripSeparator toolStripMenuItem3;
         private ToolStripMenuItem انواعخدماتToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem4;
-        private ToolStripMenuItem لیستقیمتهاToolStripMenuItem;
+        private ToolStripMenuItem لیستپذیرشToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem5;
         private ToolStripMenuItem لیستقیمتهاToolStripMenuItem1;
         private ToolStripMenuItem جستوجوToolStripMenuItem;
-        private ToolStripSeparator کارکردریالیپزشکToolStripMenuItem;
-        private ToolStripMenuItem کارکردریالیپزشکToolStripMenuItem1;
+        private ToolStripSeparator toolStripMenuItem8;
+        private ToolStripMenuItem جستوجویپرسنلToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem6;
         private ToolStripMenuItem لیستپذیرشبهتفکیکبیمهToolStripMenuItem;
         private ToolStripMenuItem تشکیلپروندهToolStripMenuItem;
@@ -35,7 +35,7 @@ namespace WindowsFormsApplication1
         private ToolStripMenuItem تشکیلپروندهToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem2;
         private ToolStripMenuItem تعریفکاربرToolStripMenuItem;
-        private ToolStripSeparator تعییننوبتToolStripMenuItem;
+        private ToolStripSeparator toolStripMenuItem7;
         private ToolStripMenuItem تعییننوبتToolStripMenuItem1;
 
         public Form1()
@@ -83,20 +83,20 @@ namespace WindowsFormsApplication1
             this.تشکیلپروندهToolStripMenuItem1 = new ToolStripMenuItem();
             this.toolStripMenuItem2 = new ToolStripSeparator();
             this.تعریفکاربرToolStripMenuItem = new ToolStripMenuItem();
-            this.تعییننوبتToolStripMenuItem = new ToolStripSeparator();
+            this.toolStripMenuItem7 = new ToolStripSeparator();
             this.تعییننوبتToolStripMenuItem1 = new ToolStripMenuItem();
             this.متغیرهاToolStripMenuItem = new ToolStripMenuItem();
             this.انواعبیمهToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem3 = new ToolStripSeparator();
             this.انواعخدماتToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem4 = new ToolStripSeparator();
-            this.لیستقیمتهاToolStripMenuItem = new ToolStripMenuItem();
+            this.لیستپذیرشToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem5 = new ToolStripSeparator();
             this.لیستقیمتهاToolStripMenuItem1 = new ToolStripMenuItem();
             this.گزارشاتToolStripMenuItem = new ToolStripMenuItem();
             this.جستوجوToolStripMenuItem = new ToolStripMenuItem();
-            this.کارکردریالیپزشکToolStripMenuItem = new ToolStripSeparator();
-            this.کارکردریالیپزشکToolStripMenuItem1 = new ToolStripMenuItem();
+            this.toolStripMenuItem8 = new ToolStripSeparator();
+            this.جستوجویپرسنلToolStripMenuItem1 = new ToolStripMenuItem();
             this.toolStripMenuItem6 = new ToolStripSeparator();
             this.لیستپذیرشبهتفکیکبیمهToolStripMenuItem = new ToolStripMenuItem();
             this.خروجToolStripMenuItem = new ToolStripMenuItem();
@@ -129,7 +129,7 @@ namespace WindowsFormsApplication1
                 this.تشکیلپروندهToolStripMenuItem1,
                 this.toolStripMenuItem2,
                 this.تعریفکاربرToolStripMenuItem,
-                this.تعییننوبتToolStripMenuItem,
+                this.toolStripMenuItem7,
                 this.تعییننوبتToolStripMenuItem1
             });
             this.پروندهToolStripMenuItem.Name = "پروندهToolStripMenuItem";
@@ -157,8 +157,8 @@ namespace WindowsFormsApplication1
             this.تعریفکاربرToolStripMenuItem.Text = "تعریف کاربر";
             this.تعریفکاربرToolStripMenuItem.Click += new EventHandler(this.تعریفکاربرToolStripMenuItem_Click);
 
-            this.تعییننوبتToolStripMenuItem.Name = "تعییننوبتToolStripMenuItem";
-            this.تعییننوبتToolStripMenuItem.Size = new Size(191, 6);
+            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
+            this.toolStripMenuItem7.Size = new Size(191, 6);
 
             this.تعییننوبتToolStripMenuItem1.Name = "تعییننوبتToolStripMenuItem1";
             this.تعییننوبتToolStripMenuItem1.Size = new Size(194, 22);
@@ -170,7 +170,7 @@ namespace WindowsFormsApplication1
                 this.toolStripMenuItem3,
                 this.انواعخدماتToolStripMenuItem,
                 this.toolStripMenuItem4,
-                this.لیستقیمتهاToolStripMenuItem,
+                this.لیستپذیرشToolStripMenuItem,
                 this.toolStripMenuItem5,
                 this.لیستقیمتهاToolStripMenuItem1
             });
@@ -194,10 +194,10 @@ namespace WindowsFormsApplication1
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new Size(159, 6);
 
-            this.لیستقیمتهاToolStripMenuItem.Name = "لیستقیمتهاToolStripMenuItem";
-            this.لیستقیمتهاToolStripMenuItem.Size = new Size(162, 22);
-            this.لیستقیمتهاToolStripMenuItem.Text = "لیست پذیرش";
-            this.لیستقیمتهاToolStripMenuItem.Click += new EventHandler(this.لیستقیمتهاToolStripMenuItem_Click);
+            this.لیستپذیرشToolStripMenuItem.Name = "لیستپذیرشToolStripMenuItem";
+            this.لیستپذیرشToolStripMenuItem.Size = new Size(162, 22);
+            this.لیستپذیرشToolStripMenuItem.Text = "لیست پذیرش";
+            this.لیستپذیرشToolStripMenuItem.Click += new EventHandler(this.لیستپذیرشToolStripMenuItem_Click);
 
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new Size(159, 6);
@@ -209,8 +209,8 @@ namespace WindowsFormsApplication1
 
             this.گزارشاتToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 this.جستوجوToolStripMenuItem,
-                this.کارکردریالیپزشکToolStripMenuItem,
-                this.کارکردریالیپزشکToolStripMenuItem1,
+                this.toolStripMenuItem8,
+                this.جستوجویپرسنلToolStripMenuItem1,
                 this.toolStripMenuItem6,
                 this.لیستپذیرشبهتفکیکبیمهToolStripMenuItem
             });
@@ -223,13 +223,13 @@ namespace WindowsFormsApplication1
             this.جستوجوToolStripMenuItem.Text = "جست وجو";
             this.جستوجوToolStripMenuItem.Click += new EventHandler(this.جستوجوToolStripMenuItem_Click);
 
-            this.کارکردریالیپزشکToolStripMenuItem.Name = "کارکردریالیپزشکToolStripMenuItem";
-            this.کارکردریالیپزشکToolStripMenuItem.Size = new Size(231, 6);
+            this.toolStripMenuItem8.Name = "toolStripMenuItem8";
+            this.toolStripMenuItem8.Size = new Size(231, 6);
 
-            this.کارکردریالیپزشکToolStripMenuItem1.Name = "کارکردریالیپزشکToolStripMenuItem1";
-            this.کارکردریالیپزشکToolStripMenuItem1.Size = new Size(234, 22);
-            this.کارکردریالیپزشکToolStripMenuItem1.Text = "جست وجوی پرسنل";
-            this.کارکردریالیپزشکToolStripMenuItem1.Click += new EventHandler(this.جستوجویپرسنلToolStripMenuItem1_Click);
+            this.جستوجویپرسنلToolStripMenuItem1.Name = "جستوجویپرسنلToolStripMenuItem1";
+            this.جستوجویپرسنلToolStripMenuItem1.Size = new Size(234, 22);
+            this.جستوجویپرسنلToolStripMenuItem1.Text = "جست وجوی پرسنل";
+            this.جستوجویپرسنلToolStripMenuItem1.Click += new EventHandler(this.جستوجویپرسنلToolStripMenuItem1_Click);
 
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
             this.toolStripMenuItem6.Size = new Size(231, 6);
@@ -296,7 +296,7 @@ namespace WindowsFormsApplication1
             };
         }
 
-        private void لیستقیمتهاToolStripMenuItem_Click(object sender, EventArgs e)
+        private void لیستپذیرشToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form form = new Form7 {
                 Visible = true

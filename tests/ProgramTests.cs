@@ -37,10 +37,10 @@ namespace Tests
                 new { Item = "تعییننوبتToolStripMenuItem1", Form = "Form15", Title = "تعیین نوبت", Filled = new[] { "dataGridView1" } },
                 new { Item = "انواعبیمهToolStripMenuItem", Form = "Form5", Title = "انواع بیمه", Filled = new[] { "dataGridView1" } },
                 new { Item = "انواعخدماتToolStripMenuItem", Form = "Form6", Title = "انواع خدمات", Filled = new[] { "dataGridView1" } },
-                new { Item = "لیستقیمتهاToolStripMenuItem", Form = "Form7", Title = "لیست پذیرش", Filled = new[] { "dataGridView1" } },
+                new { Item = "لیستپذیرشToolStripMenuItem", Form = "Form7", Title = "لیست پذیرش", Filled = new[] { "dataGridView1" } },
                 new { Item = "لیستقیمتهاToolStripMenuItem1", Form = "Form8", Title = "لیست قیمت ها", Filled = new[] { "comboBox1", "comboBox2", "dataGridView1" } },
                 new { Item = "جستوجوToolStripMenuItem", Form = "Form9", Title = "جست وجو", Filled = new string[0] },
-                new { Item = "کارکردریالیپزشکToolStripMenuItem1", Form = "Form10", Title = "جست وجوی پرسنل", Filled = new string[0] },
+                new { Item = "جستوجویپرسنلToolStripMenuItem1", Form = "Form10", Title = "جست وجوی پرسنل", Filled = new string[0] },
                 new { Item = "لیستپذیرشبهتفکیکبیمهToolStripMenuItem", Form = "Form11", Title = "لیست پذیرش به تفکیک بیمه", Filled = new[] { "comboBox1" } },
             };
             var items = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).ToList();
