@@ -45,19 +45,14 @@ namespace WindowsFormsApplication1
 
         private void تشکیلپروندهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Setting Visible shows the form without blocking, so each click opens another
-            // independent window and repeated clicks give duplicates. The open form keeps itself
-            // alive, so the local is not kept. The other menu handlers follow the same pattern.
-            Form form = new Form2 {
-                Visible = true
-            };
+            // Show doesn't block, so each click opens another independent window and repeated
+            // clicks give duplicates. The other menu handlers follow the same pattern.
+            new Form2().Show();
         }
 
         private void تشکیلپروندهToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form form = new Form3 {
-                Visible = true
-            };
+            new Form3().Show();
         }
 
         /// <summary>
@@ -277,66 +272,49 @@ namespace WindowsFormsApplication1
 
         private void تعریفکاربرToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form4 {
-                Visible = true
-            };
+            new Form4().Show();
         }
 
         private void انواعبیمهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form5 {
-                Visible = true
-            };
+            new Form5().Show();
         }
 
         private void انواعخدماتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form6 {
-                Visible = true
-            };
+            new Form6().Show();
         }
 
         private void لیستپذیرشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form7 {
-                Visible = true
-            };
+            new Form7().Show();
         }
 
         private void لیستقیمتهاToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form form = new Form8 {
-                Visible = true
-            };
+            new Form8().Show();
         }
 
         private void جستوجوToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form9 {
-                Visible = true
-            };
+            new Form9().Show();
         }
 
         private void جستوجویپرسنلToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form form = new Form10 {
-                Visible = true
-            };
+            new Form10().Show();
         }
 
         private void لیستپذیرشبهتفکیکبیمهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form form = new Form11 {
-                Visible = true
-            };
+            new Form11().Show();
         }
 
         private void خروجToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            DialogResult result = new DialogResult();
             // RtlReading lays out the Persian prompt right to left. Yes is the default button, so
             // pressing Enter confirms exit.
-            result = MessageBox.Show("ایا می خواهید از سیستم خارج شوید؟ ", "خروج", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+            DialogResult result = MessageBox.Show("ایا می خواهید از سیستم خارج شوید؟ ", "خروج", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             // Any answer other than Yes leaves the program running.
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
@@ -347,9 +325,7 @@ namespace WindowsFormsApplication1
 
         private void تعییننوبتToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form form = new Form15 {
-                Visible = true
-            };
+            new Form15().Show();
         }
 
         /// <summary>
