@@ -54,9 +54,7 @@ namespace Sqls
 
         public static bool UserDefine(string sname, string Password)
         {
-           string x  = "";
-           x = GetPassword(Password);
-           if (x != "")
+           if (GetPassword(Password) != "")
            {
                return false;
            }

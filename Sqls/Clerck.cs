@@ -27,8 +27,7 @@ namespace Sqls
 
         public static bool Insert(string sname, string fname, string special,string specialcode,string bankname,string bankbranch,string account,string birthdate,string nationalcode,string email,string mobile)
         {
-            string scode = GetSP(specialcode);           
-            if (scode != "")
+            if (GetSP(specialcode) != "")
             {
                 return false;
             }
@@ -51,8 +50,7 @@ namespace Sqls
 
         public static bool Insert1(string sname, string fname, string special, string doctorcode, string bankname, string bankbranch, string account, string birthdate, string nationalcode, string email, string mobile)
         {
-            string scode = GetSP1(doctorcode);
-            if (scode != "")
+            if (GetSP1(doctorcode) != "")
             {
                 return false;
             }
@@ -75,15 +73,13 @@ namespace Sqls
 
         public static IList<ClerckInfo> Select()
         {
-            SqlParameter prm = null;
-            return Gets3(CMD_GET2,prm);
+            return Gets3(CMD_GET2, null);
 
 
         }
         public static IList<ClerckInfo> Select1()
         {
-            SqlParameter prm = null;
-            return Gets2(CMD_GET3, prm);
+            return Gets2(CMD_GET3, null);
 
 
         }

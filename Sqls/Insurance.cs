@@ -20,9 +20,7 @@ namespace Sqls
 
         public static bool Insert(string insuranceid, string insurancename)
         {
-            string scode = "";
-           scode = Getid(insuranceid);           
-           if (scode != "")
+           if (Getid(insuranceid) != "")
            {
                return false;
            }
@@ -48,8 +46,7 @@ namespace Sqls
 
         public static IList<InsuranceInfo> Select()
         {
-            SqlParameter prm = null;
-            return Gets(CMD_SELECT, prm);
+            return Gets(CMD_SELECT, null);
 
 
         }

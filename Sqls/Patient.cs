@@ -26,9 +26,7 @@ namespace Sqls
         {
             // Both the DossierId and the NationalCode must be unused. If either lookup returns a
             // non-empty string, the insert is refused with false and nothing is written.
-            string a = GetDO(DossierId);
-            string b = GetCode(NationalCode);
-            if (a != "" || b != "")
+            if (GetDO(DossierId) != "" || GetCode(NationalCode) != "")
                 return false;
 
             SqlParameter[] prs =
@@ -56,8 +54,7 @@ namespace Sqls
 
         public static IList<PatientInfo> Select()
         {
-            SqlParameter pr = null;
-            return Gets(CMD_SELECT, pr);
+            return Gets(CMD_SELECT, null);
         }
 
        

@@ -30,8 +30,7 @@ namespace Sqls
         }
         public static IList<PriceInfo> Select()
         {
-            SqlParameter prm = null;
-            return Gets(CMD_SELECT, prm);
+            return Gets(CMD_SELECT, null);
 
 
         }

@@ -26,8 +26,7 @@ namespace Sqls
 
         public static IList<ServiceInfo> Select()
         {
-            SqlParameter pr = null;
-            return Gets(CMD_SELECT, pr);
+            return Gets(CMD_SELECT, null);
         }
 
         /// <summary>

@@ -64,8 +64,7 @@ namespace Sqls
 
         public static IList<ShiftInfo> Select()
         {
-            SqlParameter prm = null;
-            return Gets(CMD_SELECT, prm);
+            return Gets(CMD_SELECT, null);
 
 
         }

@@ -22,8 +22,7 @@ namespace Sqls
         {
             // GetDO returns an empty string when no row has this DossierId, so any non-empty
             // result means the dossier already has a test and the insert is refused with false.
-            string a = GetDO(DossierId);
-            if (a != "")
+            if (GetDO(DossierId) != "")
                 return false;
 
             SqlParameter[] prs =
@@ -42,8 +41,7 @@ namespace Sqls
 
         public static IList<TestInfo> Select()
         {
-            SqlParameter pr = null;
-            return Gets(CMD_SELECT, pr);
+            return Gets(CMD_SELECT, null);
         }
 
         public static IList<TestInfo> Search(string dossierid)
