@@ -105,15 +105,15 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    ClerckInfo estd = new ClerckInfo();
+                    ClerckInfo clerckinfo = new ClerckInfo();
 
-                    estd.Sname= di["sname"].ToString();
-                    estd.Fname = di["fname"].ToString();
-                    estd.Nationalcode = di["nationalcode"].ToString();
-                    estd.Special = di["special"].ToString();
-                    estd.Specialcode = di["specialcode"].ToString();
+                    clerckinfo.Sname= di["sname"].ToString();
+                    clerckinfo.Fname = di["fname"].ToString();
+                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
+                    clerckinfo.Special = di["special"].ToString();
+                    clerckinfo.Specialcode = di["specialcode"].ToString();
 
-                    list.Add(estd);
+                    list.Add(clerckinfo);
                 }
             }
             return list;
@@ -131,15 +131,15 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    ClerckInfo estd = new ClerckInfo();
+                    ClerckInfo clerckinfo = new ClerckInfo();
 
-                    estd.Sname = di["sname"].ToString();
-                    estd.Fname = di["fname"].ToString();
-                    estd.Nationalcode = di["nationalcode"].ToString();
-                    estd.Special = di["special"].ToString();
-                    estd.Doctorcode = di["doctorcode"].ToString();
+                    clerckinfo.Sname = di["sname"].ToString();
+                    clerckinfo.Fname = di["fname"].ToString();
+                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
+                    clerckinfo.Special = di["special"].ToString();
+                    clerckinfo.Doctorcode = di["doctorcode"].ToString();
 
-                    list.Add(estd);
+                    list.Add(clerckinfo);
                 }
             }
             return list;
@@ -157,15 +157,15 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    ClerckInfo estd = new ClerckInfo();
+                    ClerckInfo clerckinfo = new ClerckInfo();
 
-                    estd.Sname = di["sname"].ToString();
-                    estd.Fname = di["fname"].ToString();
-                    estd.Nationalcode = di["nationalcode"].ToString();
-                    estd.Special = di["special"].ToString();
-                    estd.Doctorcode = di["doctorcode"].ToString();
+                    clerckinfo.Sname = di["sname"].ToString();
+                    clerckinfo.Fname = di["fname"].ToString();
+                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
+                    clerckinfo.Special = di["special"].ToString();
+                    clerckinfo.Doctorcode = di["doctorcode"].ToString();
 
-                    list.Add(estd);
+                    list.Add(clerckinfo);
                 }
             }
             return list;
@@ -183,15 +183,15 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    ClerckInfo estd = new ClerckInfo();
+                    ClerckInfo clerckinfo = new ClerckInfo();
 
-                    estd.Sname = di["sname"].ToString();
-                    estd.Fname = di["fname"].ToString();
-                    estd.Nationalcode = di["nationalcode"].ToString();
-                    estd.Special = di["special"].ToString();
-                    estd.Specialcode = di["specialcode"].ToString();
+                    clerckinfo.Sname = di["sname"].ToString();
+                    clerckinfo.Fname = di["fname"].ToString();
+                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
+                    clerckinfo.Special = di["special"].ToString();
+                    clerckinfo.Specialcode = di["specialcode"].ToString();
 
-                    list.Add(estd);
+                    list.Add(clerckinfo);
                 }
             }
             return list;

@@ -62,11 +62,11 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    InsuranceInfo estd = new InsuranceInfo();
-                    estd.Insuranceid = (int) di["insuranceid"];
-                    estd.Insurancename = di["insurancename"].ToString();
+                    InsuranceInfo insuranceinfo = new InsuranceInfo();
+                    insuranceinfo.Insuranceid = (int) di["insuranceid"];
+                    insuranceinfo.Insurancename = di["insurancename"].ToString();
 
-                    list.Add(estd);
+                    list.Add(insuranceinfo);
                 }
             }
             return list;

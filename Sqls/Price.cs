@@ -46,12 +46,12 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    PriceInfo estd = new PriceInfo();
-                    estd.Insurancename = di["insurancename"].ToString();
-                    estd.Servicename = di["servicename"].ToString();
-                    estd.Insuranceshare = di["insuranceshare"].ToString();
-                    estd.Patientshare = di["patientshare"].ToString();
-                    list.Add(estd);
+                    PriceInfo priceinfo = new PriceInfo();
+                    priceinfo.Insurancename = di["insurancename"].ToString();
+                    priceinfo.Servicename = di["servicename"].ToString();
+                    priceinfo.Insuranceshare = di["insuranceshare"].ToString();
+                    priceinfo.Patientshare = di["patientshare"].ToString();
+                    list.Add(priceinfo);
                 }
             }
             return list;

@@ -86,18 +86,18 @@ namespace Sqls
             {
                 while (di.Read())
                 {
-                    ShiftInfo estd = new ShiftInfo();
+                    ShiftInfo shiftinfo = new ShiftInfo();
 
-                    estd.Sname = di["sname"].ToString();
-                    estd.Fname = di["fname"].ToString();
-                    estd.Nationalcode = di["nationalcode"].ToString();
-                    estd.Visitdate = di["visitdate"].ToString();
-                    estd.Visittime = di["visittime"].ToString();
-                    estd.Date = di["date"].ToString();
-                    estd.Starttime = di["starttime"].ToString();
-                    estd.Endtime = di["endtime"].ToString();
+                    shiftinfo.Sname = di["sname"].ToString();
+                    shiftinfo.Fname = di["fname"].ToString();
+                    shiftinfo.Nationalcode = di["nationalcode"].ToString();
+                    shiftinfo.Visitdate = di["visitdate"].ToString();
+                    shiftinfo.Visittime = di["visittime"].ToString();
+                    shiftinfo.Date = di["date"].ToString();
+                    shiftinfo.Starttime = di["starttime"].ToString();
+                    shiftinfo.Endtime = di["endtime"].ToString();
 
-                    list.Add(estd);
+                    list.Add(shiftinfo);
                 }
             }
             return list;
