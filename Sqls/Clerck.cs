@@ -95,23 +95,23 @@ namespace Sqls
 
         public static IList<ClerckInfo> Gets2(string cmd, SqlParameter pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if(pr!=null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     ClerckInfo clerckinfo = new ClerckInfo();
 
-                    clerckinfo.Sname= di["sname"].ToString();
-                    clerckinfo.Fname = di["fname"].ToString();
-                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
-                    clerckinfo.Special = di["special"].ToString();
-                    clerckinfo.Specialcode = di["specialcode"].ToString();
+                    clerckinfo.Sname= reader["sname"].ToString();
+                    clerckinfo.Fname = reader["fname"].ToString();
+                    clerckinfo.Nationalcode = reader["nationalcode"].ToString();
+                    clerckinfo.Special = reader["special"].ToString();
+                    clerckinfo.Specialcode = reader["specialcode"].ToString();
 
                     list.Add(clerckinfo);
                 }
@@ -121,23 +121,23 @@ namespace Sqls
 
         public static IList<ClerckInfo> Gets3(string cmd, SqlParameter pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     ClerckInfo clerckinfo = new ClerckInfo();
 
-                    clerckinfo.Sname = di["sname"].ToString();
-                    clerckinfo.Fname = di["fname"].ToString();
-                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
-                    clerckinfo.Special = di["special"].ToString();
-                    clerckinfo.Doctorcode = di["doctorcode"].ToString();
+                    clerckinfo.Sname = reader["sname"].ToString();
+                    clerckinfo.Fname = reader["fname"].ToString();
+                    clerckinfo.Nationalcode = reader["nationalcode"].ToString();
+                    clerckinfo.Special = reader["special"].ToString();
+                    clerckinfo.Doctorcode = reader["doctorcode"].ToString();
 
                     list.Add(clerckinfo);
                 }
@@ -147,23 +147,23 @@ namespace Sqls
 
         public static IList<ClerckInfo> Gets(string cmd, SqlParameter[] pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     ClerckInfo clerckinfo = new ClerckInfo();
 
-                    clerckinfo.Sname = di["sname"].ToString();
-                    clerckinfo.Fname = di["fname"].ToString();
-                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
-                    clerckinfo.Special = di["special"].ToString();
-                    clerckinfo.Doctorcode = di["doctorcode"].ToString();
+                    clerckinfo.Sname = reader["sname"].ToString();
+                    clerckinfo.Fname = reader["fname"].ToString();
+                    clerckinfo.Nationalcode = reader["nationalcode"].ToString();
+                    clerckinfo.Special = reader["special"].ToString();
+                    clerckinfo.Doctorcode = reader["doctorcode"].ToString();
 
                     list.Add(clerckinfo);
                 }
@@ -173,23 +173,23 @@ namespace Sqls
 
         public static IList<ClerckInfo> Gets1(string cmd, SqlParameter[] pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<ClerckInfo> list = new List<ClerckInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     ClerckInfo clerckinfo = new ClerckInfo();
 
-                    clerckinfo.Sname = di["sname"].ToString();
-                    clerckinfo.Fname = di["fname"].ToString();
-                    clerckinfo.Nationalcode = di["nationalcode"].ToString();
-                    clerckinfo.Special = di["special"].ToString();
-                    clerckinfo.Specialcode = di["specialcode"].ToString();
+                    clerckinfo.Sname = reader["sname"].ToString();
+                    clerckinfo.Fname = reader["fname"].ToString();
+                    clerckinfo.Nationalcode = reader["nationalcode"].ToString();
+                    clerckinfo.Special = reader["special"].ToString();
+                    clerckinfo.Specialcode = reader["specialcode"].ToString();
 
                     list.Add(clerckinfo);
                 }

@@ -52,19 +52,19 @@ namespace Sqls
         }
         public static IList<InsuranceInfo> Gets(string cmd, SqlParameter pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<InsuranceInfo> list = new List<InsuranceInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     InsuranceInfo insuranceinfo = new InsuranceInfo();
-                    insuranceinfo.Insuranceid = (int) di["insuranceid"];
-                    insuranceinfo.Insurancename = di["insurancename"].ToString();
+                    insuranceinfo.Insuranceid = (int) reader["insuranceid"];
+                    insuranceinfo.Insurancename = reader["insurancename"].ToString();
 
                     list.Add(insuranceinfo);
                 }

@@ -36,21 +36,21 @@ namespace Sqls
         }
         public static IList<PriceInfo> Gets(string cmd, SqlParameter pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<PriceInfo> list = new List<PriceInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     PriceInfo priceinfo = new PriceInfo();
-                    priceinfo.Insurancename = di["insurancename"].ToString();
-                    priceinfo.Servicename = di["servicename"].ToString();
-                    priceinfo.Insuranceshare = di["insuranceshare"].ToString();
-                    priceinfo.Patientshare = di["patientshare"].ToString();
+                    priceinfo.Insurancename = reader["insurancename"].ToString();
+                    priceinfo.Servicename = reader["servicename"].ToString();
+                    priceinfo.Insuranceshare = reader["insuranceshare"].ToString();
+                    priceinfo.Patientshare = reader["patientshare"].ToString();
                     list.Add(priceinfo);
                 }
             }

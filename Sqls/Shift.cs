@@ -76,26 +76,26 @@ namespace Sqls
         }
         public static IList<ShiftInfo> Gets(string cmd, SqlParameter pr)
         {
-            SqlDataReader di;
+            SqlDataReader reader;
             if (pr != null)
-                di = DBHelper.ExecuteReader(cmd, pr);
+                reader = DBHelper.ExecuteReader(cmd, pr);
             else
-                di = DBHelper.ExecuteReader(cmd, null);
+                reader = DBHelper.ExecuteReader(cmd, null);
             IList<ShiftInfo> list = new List<ShiftInfo>();
-            using (di)
+            using (reader)
             {
-                while (di.Read())
+                while (reader.Read())
                 {
                     ShiftInfo shiftinfo = new ShiftInfo();
 
-                    shiftinfo.Sname = di["sname"].ToString();
-                    shiftinfo.Fname = di["fname"].ToString();
-                    shiftinfo.Nationalcode = di["nationalcode"].ToString();
-                    shiftinfo.Visitdate = di["visitdate"].ToString();
-                    shiftinfo.Visittime = di["visittime"].ToString();
-                    shiftinfo.Date = di["date"].ToString();
-                    shiftinfo.Starttime = di["starttime"].ToString();
-                    shiftinfo.Endtime = di["endtime"].ToString();
+                    shiftinfo.Sname = reader["sname"].ToString();
+                    shiftinfo.Fname = reader["fname"].ToString();
+                    shiftinfo.Nationalcode = reader["nationalcode"].ToString();
+                    shiftinfo.Visitdate = reader["visitdate"].ToString();
+                    shiftinfo.Visittime = reader["visittime"].ToString();
+                    shiftinfo.Date = reader["date"].ToString();
+                    shiftinfo.Starttime = reader["starttime"].ToString();
+                    shiftinfo.Endtime = reader["endtime"].ToString();
 
                     list.Add(shiftinfo);
                 }
